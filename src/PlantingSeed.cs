@@ -28,11 +28,11 @@ public class PlantingSeed : MonoBehaviour
             Scene scene = SceneManager.GetActiveScene();
             if (scene.name == "Level_3")
             {
-                PlayerPrefs.GetInt("lvl",3);
+                PlayerPrefs.SetInt("lvl",3);
             }
             if (scene.name == "Level_4")
             {
-                PlayerPrefs.GetInt("lvl",4);
+                PlayerPrefs.SetInt("lvl",4);
             }
         }
     }
