@@ -45,7 +45,8 @@ namespace UnityEngine
 			}
 		}
 
-		// Runs a coroutine up to its next WaitForSeconds and keeps it until that time has passed.
+		// Runs a coroutine up to its next WaitForSeconds and keeps it until that time has passed. It runs
+		// to its end even when its object is destroyed; only a scene load ends it.
 		internal static void Run(IEnumerator routine)
 		{
 			if (routine.MoveNext())
