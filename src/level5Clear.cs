@@ -28,7 +28,7 @@ public class level5Clear : MonoBehaviour
         // timeLeft is set in the Inspector and counts down in seconds.
         timeLeft -= Time.deltaTime;
 
-        if (timeLeft <= 0)
+        if (timeLeft <= 0 && !lvlpass.activeSelf && !lvlfail.activeSelf)
         {
 
             Object.Destroy(player);
@@ -48,13 +48,13 @@ public class level5Clear : MonoBehaviour
 
         void OnTriggerEnter(Collider other)
     {
-        // A pass counts only while saved progress is at most 5; GetInt returns 0 for a missing
-        // key, so a new save passes.
-        if (other.gameObject.tag == "animals" && PlayerPrefs.GetInt("lvl")<=5)
+        // Progress is saved only while it is at most 5; GetInt returns 0 for a missing key.
+        if (other.gameObject.tag == "animals")
         {
             lvlpass.SetActive(true);
             Destroy(other.gameObject);
-            PlayerPrefs.SetInt("lvl", 5);
+            if (PlayerPrefs.GetInt("lvl")<=5)
+                PlayerPrefs.SetInt("lvl", 5);
         }
     }
 }

@@ -27,8 +27,8 @@ public class level6Watertankattach : MonoBehaviour
         if (other.gameObject.tag == "AttachCar")
         {
             StartCoroutine(waits());
-            // Destroy takes effect at the end of the frame, so show is still activated below.
-            Destroy(gameObject);
+            // Only the loose model is destroyed; destroying this object would end waits() with it.
+            Destroy(hide);
             show.SetActive(true);
            
         }

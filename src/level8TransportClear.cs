@@ -41,14 +41,15 @@ public class level8TransportClear : MonoBehaviour
 
     void OnTriggerEnter(Collider other)
     {
-        // A pass counts only while saved progress is at most 8; a missing key reads as 0.
-        if (other.gameObject.tag == "level8Clear" && PlayerPrefs.GetInt("lvl") <= 8)
+        // Progress is saved only while it is at most 8; a missing key reads as 0.
+        if (other.gameObject.tag == "level8Clear")
         {
             // Destroying this object stops its Update, so the countdown cannot fail the level
             // after a pass.
             Destroy(gameObject);
             lvlpass.SetActive(true);
-            PlayerPrefs.SetInt("lvl", 8);
+            if (PlayerPrefs.GetInt("lvl") <= 8)
+                PlayerPrefs.SetInt("lvl", 8);
         }
     }
 }

@@ -23,7 +23,7 @@ public class lvl2clear : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		timeLeft -= Time.deltaTime;
-		if (timeLeft <= 0)
+		if (timeLeft <= 0 && !lvlfail.activeSelf)
         {
 			Destroy(player);
 			lvlfail.SetActive(true);

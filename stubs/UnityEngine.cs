@@ -13,7 +13,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		internal static readonly List<GameObject> scene = new List<GameObject>();
-		internal static readonly List<(IEnumerator routine, double resumeAt)> waiting = new List<(IEnumerator, double)>();
+		internal static readonly List<(IEnumerator routine, MonoBehaviour owner, double resumeAt)> waiting = new List<(IEnumerator, MonoBehaviour, double)>();
 		static readonly List<GameObject> doomed = new List<GameObject>();
 		static bool inFrame;
 		static double time;
@@ -39,18 +39,18 @@ namespace UnityEngine
 				var due = waiting.Where(w => time >= w.resumeAt).ToList();
 				waiting.RemoveAll(w => time >= w.resumeAt);
 				foreach (var w in due)
-					Run(w.routine);
+					Run(w.routine, w.owner);
 				inFrame = false;
 				EndOfFrame();
 			}
 		}
 
-		// Runs a coroutine up to its next WaitForSeconds and keeps it until that time has passed. It runs
-		// to its end even when its object is destroyed; only a scene load ends it.
-		internal static void Run(IEnumerator routine)
+		// Runs a coroutine up to its next WaitForSeconds and keeps it until that time has passed. It ends
+		// when its owner's object is destroyed, or at a scene load.
+		internal static void Run(IEnumerator routine, MonoBehaviour owner)
 		{
 			if (routine.MoveNext())
-				waiting.Add((routine, time + ((WaitForSeconds)routine.Current).seconds));
+				waiting.Add((routine, owner, time + ((WaitForSeconds)routine.Current).seconds));
 		}
 
 		internal static void Destroy(GameObject obj)
@@ -64,6 +64,7 @@ namespace UnityEngine
 		{
 			foreach (var obj in doomed)
 				scene.Remove(obj);
+			waiting.RemoveAll(w => doomed.Contains(w.owner.gameObject));
 			doomed.Clear();
 		}
 	}
@@ -117,7 +118,7 @@ namespace UnityEngine
 	{
 		internal bool started;
 
-		public void StartCoroutine(IEnumerator routine) => Engine.Run(routine);
+		public void StartCoroutine(IEnumerator routine) => Engine.Run(routine, this);
 
 		internal void Call(string methodName, params object[] args)
 		{

@@ -45,11 +45,11 @@ public class JobTests
 		return log.ToString();
 	}
 
-	// Builds one of the countdown scripts (lvl2clear, level5Clear, level8TransportClear) on the player.
+	// Builds one of the countdown scripts (lvl2clear, level5Clear, level8TransportClear) beside the player.
 	static T Countdown<T>(float timeLeft) where T : MonoBehaviour, new()
 	{
-		dynamic clear = Make("Player").AddComponent<T>();
-		clear.player = clear.gameObject;
+		dynamic clear = Make().AddComponent<T>();
+		clear.player = Make("Player");
 		clear.lvlpass = Make();
 		clear.lvlfail = Make();
 		clear.loading = Make();
@@ -189,6 +189,8 @@ public class JobTests
 		Touch(clear.gameObject, "animals");
 		Assert.True(clear.lvlpass.activeSelf);
 		Assert.Equal(5, PlayerPrefs.GetInt("lvl"));
+		Engine.Frame(100f);
+		Assert.False(clear.lvlfail.activeSelf);
 	}
 
 	[Fact]
@@ -214,7 +216,8 @@ public class JobTests
 		var plough = Make().AddComponent<level4Attach>();
 		plough.show = Make();
 		plough.Hide = Make("loose");
-		var water6 = Make("loose").AddComponent<level6Watertankattach>();
+		var water6 = Make().AddComponent<level6Watertankattach>();
+		water6.hide = Make("loose");
 		water6.show = Make();
 		water6.celear = Make();
 		var chemical7 = Make("loose").AddComponent<level7chemicalTanker>();
@@ -356,8 +359,7 @@ public class JobTests
 		Touch(truck.gameObject, "Level2Clear");
 		Touch(animals.gameObject, "animals");
 		Touch(transport.gameObject, "level8Clear");
-		Assert.True(truck.lvlpass.activeSelf);
-		Assert.False(animals.lvlpass.activeSelf || transport.lvlpass.activeSelf);
+		Assert.True(truck.lvlpass.activeSelf && animals.lvlpass.activeSelf && transport.lvlpass.activeSelf);
 		Assert.Equal(9, PlayerPrefs.GetInt("lvl"));
 	}
 
