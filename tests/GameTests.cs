@@ -11,9 +11,9 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test builds what a scene would hold, plays frames and sends touches as the engine would.
-public class JobTests
+public class GameTests
 {
-	public JobTests()
+	public GameTests()
 	{
 		SceneManager.LoadSceneAsync("Test");
 		Time.timeScale = 1f;
