@@ -26,7 +26,7 @@ namespace UnityEngine
 				inFrame = true;
 				Time.deltaTime = seconds * Time.timeScale;
 				time += Time.deltaTime;
-				var behaviours = scene.ToList().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+				var behaviours = scene.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 				foreach (var b in behaviours.Where(b => !b.started))
 					if (b.gameObject.activeSelf)
 					{
